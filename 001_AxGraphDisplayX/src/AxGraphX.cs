@@ -33,11 +33,11 @@ namespace AxGraphDisplayX
         
         private System.EventHandler onOnDeactivate;
         
-        private GraphDisplayX.IMainXEvents_OnKeyPressEventHandler onOnKeyPress;
+        private AxGraphDisplayX.IMainXEvents_OnKeyPressEventHandler onOnKeyPress;
         
         private System.EventHandler onOnPaint;
         
-        private GraphDisplayX.IMainXEvents_OnUpdateEventHandler onOnUpdate;
+        private AxGraphDisplayX.IMainXEvents_OnUpdateEventHandler onOnUpdate;
         
         public AxGraphX() : 
                 base("ce9c1cfb-d4d8-40bd-bb30-cc0d1592a1fa")
@@ -177,7 +177,7 @@ namespace AxGraphDisplayX
             get {
                 if (((this.ocx != null) 
                             && this.PropsValid())) {
-                    return GetFontFromIFont(this.ocx.Font);
+                    return GetFontFromIFont(this.ocx.get_Font());
                 }
                 return base.Font;
             }
@@ -915,12 +915,12 @@ namespace AxGraphDisplayX
         /// <summary>
         /// This event fires when the KeyPress event is triggered in the ActiveX control.
         /// </summary>
-        public event GraphDisplayX.IMainXEvents_OnKeyPressEventHandler OnKeyPress {
+        public event AxGraphDisplayX.IMainXEvents_OnKeyPressEventHandler OnKeyPress {
             add {
-                this.onOnKeyPress = ((GraphDisplayX.IMainXEvents_OnKeyPressEventHandler)(System.Delegate.Combine(this.onOnKeyPress, value)));
+                this.onOnKeyPress = ((AxGraphDisplayX.IMainXEvents_OnKeyPressEventHandler)(System.Delegate.Combine(this.onOnKeyPress, value)));
             }
             remove {
-                this.onOnKeyPress = ((GraphDisplayX.IMainXEvents_OnKeyPressEventHandler)(System.Delegate.Remove(this.onOnKeyPress, value)));
+                this.onOnKeyPress = ((AxGraphDisplayX.IMainXEvents_OnKeyPressEventHandler)(System.Delegate.Remove(this.onOnKeyPress, value)));
             }
         }
         
@@ -938,12 +938,12 @@ namespace AxGraphDisplayX
         /// <summary>
         /// This event fires when the OnUpdate event is triggered in the ActiveX control.
         /// </summary>
-        public event GraphDisplayX.IMainXEvents_OnUpdateEventHandler OnUpdate {
+        public event AxGraphDisplayX.IMainXEvents_OnUpdateEventHandler OnUpdate {
             add {
-                this.onOnUpdate = ((GraphDisplayX.IMainXEvents_OnUpdateEventHandler)(System.Delegate.Combine(this.onOnUpdate, value)));
+                this.onOnUpdate = ((AxGraphDisplayX.IMainXEvents_OnUpdateEventHandler)(System.Delegate.Combine(this.onOnUpdate, value)));
             }
             remove {
-                this.onOnUpdate = ((GraphDisplayX.IMainXEvents_OnUpdateEventHandler)(System.Delegate.Remove(this.onOnUpdate, value)));
+                this.onOnUpdate = ((AxGraphDisplayX.IMainXEvents_OnUpdateEventHandler)(System.Delegate.Remove(this.onOnUpdate, value)));
             }
         }
 
@@ -1100,7 +1100,7 @@ namespace AxGraphDisplayX
             }
         }
         
-        internal void RaiseOnOnKeyPress(object sender, GraphDisplayX.IMainXEvents_OnKeyPressEvent e) {
+        internal void RaiseOnOnKeyPress(object sender, AxGraphDisplayX.IMainXEvents_OnKeyPressEvent e) {
             if ((this.onOnKeyPress != null)) {
                 this.onOnKeyPress(sender, e);
             }
@@ -1112,7 +1112,7 @@ namespace AxGraphDisplayX
             }
         }
         
-        internal void RaiseOnOnUpdate(object sender, GraphDisplayX.IMainXEvents_OnUpdateEvent e) {
+        internal void RaiseOnOnUpdate(object sender, AxGraphDisplayX.IMainXEvents_OnUpdateEvent e) {
             if ((this.onOnUpdate != null)) {
                 this.onOnUpdate(sender, e);
             }
