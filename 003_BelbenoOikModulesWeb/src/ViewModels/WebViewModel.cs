@@ -20,7 +20,7 @@ namespace Belbeno.Oik.Modules.Web.ViewModels
     /// </summary>
     [Export(typeof(IWebDocument))]
     [PartCreationPolicy(CreationPolicy.NonShared)]
-    public sealed class WebViewModel : AppBase.ShellServices.Document, IWebDocument
+    public sealed class WebViewModel : AppBaseNs.ShellServices.Document, IWebDocument
     {
         private readonly IOikDataApi _api;
         private IWebView _view;
