@@ -96,6 +96,12 @@ namespace AppNs.Ui.Aaa
 		}
 
 		// --------------------------------------------------------------------------------
+		private void Query1Button_Click(object sender, RoutedEventArgs e)
+		{
+			new Caliburn.Micro.WindowManager().ShowWindow(Caliburn.Micro.IoC.Get<Dialogs.Query1ViewModel>());
+		}
+
+		// --------------------------------------------------------------------------------
 		private void Button_Click_6(object sender, RoutedEventArgs e)
 		{
 			// Close/Hide All SidePage

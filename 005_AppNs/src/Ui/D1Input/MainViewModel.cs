@@ -1,14 +1,12 @@
 using System;
 using AppBaseNs.Interfaces;
 using Caliburn.Micro;
-using Belbeno.Oik.Modules.Chart;
 using System.Windows;
 using AppBaseNs;
 using AppBaseNs.ShellServices;
 using Belbeno.Oik.Tm;
 using AppBaseNs.InfrastractureNs;
 using Belbeno.Oik.Utils;
-using AppNs.Modules;
 using System.ComponentModel.Composition;
 using Belbeno.Oik.Tm.Helpers;
 using AppNs.Ui.D1Pages;
@@ -17,6 +15,7 @@ namespace AppNs.Ui.D1Input
 {
 	// -- ViewModel
 	[Export(typeof(ID1InputDocument))]
+	[Export(typeof(IInputStringDocument))]
 	[PartCreationPolicy(CreationPolicy.NonShared)]
 	public class MainViewModel : Document, ID1InputDocument, IPartImportsSatisfiedNotification
 	{

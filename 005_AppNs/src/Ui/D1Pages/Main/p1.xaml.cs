@@ -10,6 +10,7 @@ namespace AppNs.Ui.D1Pages.Main {
     /// </summary>
     public partial class P1 : UserControl {
         public P1() {
+            InitializeComponent();
         }
     }
 }

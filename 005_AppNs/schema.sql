@@ -1,0 +1,16 @@
+-- The tables of the server's database that the application reads and writes (PostgreSQL).
+-- Query 1 (Btn1) shows oik_retro; the JoDoc sound buttons write and read oik_d2.
+CREATE TABLE IF NOT EXISTS oik_retro (
+    ch integer NOT NULL,
+    rtu integer NOT NULL,
+    point integer NOT NULL,
+    dt timestamp NOT NULL,
+    value real
+);
+
+CREATE TABLE IF NOT EXISTS oik_d2 (
+    id integer NOT NULL,
+    contenttype integer NOT NULL,
+    bin1 bytea,
+    PRIMARY KEY (id, contenttype)
+);

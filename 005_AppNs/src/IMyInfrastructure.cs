@@ -1,0 +1,11 @@
+using AppBaseNs.Interfaces;
+
+namespace AppNs
+{
+    /// <summary>
+    /// Инфраструктура этого приложения; экспортируется MyInfrastructure
+    /// </summary>
+    public interface IMyInfrastructure : IInfrastructure
+    {
+    }
+}
