@@ -590,11 +590,11 @@ namespace AppBaseNs.InfrastractureNs
     /// <summary>The captions and glyphs of the scheme menu's items, by id.</summary>
     public class PresentationDataContext
     {
-        public Dictionary<int, Tuple<string, char>> PresentationItems { get; } = new Dictionary<int, Tuple<string, char>>();
+        private readonly Dictionary<int, Tuple<string, char>> _items = new Dictionary<int, Tuple<string, char>>();
 
         public void ReplacePresentationItem(int id, string caption, char glyph = '\0')
         {
-            PresentationItems[id] = Tuple.Create(caption, glyph);
+            _items[id] = Tuple.Create(caption, glyph);
         }
     }
 
@@ -621,26 +621,26 @@ namespace AppBaseNs.InfrastractureNs
 
     public class PopupManager
     {
-        public Dictionary<string, IDocFactory> Items { get; } = new Dictionary<string, IDocFactory>();
+        private readonly Dictionary<string, IDocFactory> _items = new Dictionary<string, IDocFactory>();
 
         public void AddItem(string id, IDocFactory factory, Uri iconUri, string caption)
         {
-            Items[id ?? caption] = factory;
+            _items[id ?? caption] = factory;
         }
     }
 
     public class WorkspaceSingletonManager
     {
-        public Dictionary<string, IDocFactory> Items { get; } = new Dictionary<string, IDocFactory>();
+        private readonly Dictionary<string, IDocFactory> _items = new Dictionary<string, IDocFactory>();
 
         public void AddItem(string id, IDocFactory factory)
         {
-            Items[id ?? factory.Name] = factory;
+            _items[id ?? factory.Name] = factory;
         }
 
         public void RemoveItem(string id)
         {
-            Items.Remove(id);
+            _items.Remove(id);
         }
     }
 
