@@ -11,6 +11,5 @@ CREATE TABLE IF NOT EXISTS oik_retro (
 CREATE TABLE IF NOT EXISTS oik_d2 (
     id integer NOT NULL,
     contenttype integer NOT NULL,
-    bin1 bytea,
-    PRIMARY KEY (id, contenttype)
+    bin1 bytea
 );

@@ -16,6 +16,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
+using System.Windows.Data;
 using AppBaseNs.Interfaces;
 using AppBaseNs.ShellServices;
 using AppBaseNs.TmServices;
@@ -364,7 +365,19 @@ namespace AppBaseNs.ShellServices
             public string Caption { get; set; }
         }
 
-        private readonly IWindowManager _windowManager = new WindowManager();
+        /// <summary>Titles the window with the dialog's caption, in place of Caliburn's binding to DisplayName.</summary>
+        private sealed class DialogWindowManager : WindowManager
+        {
+            protected override Window CreateWindow(object rootModel, bool isDialog, object context, IDictionary<string, object> settings)
+            {
+                var window = base.CreateWindow(rootModel, isDialog, context, null);
+                BindingOperations.ClearBinding(window, Window.TitleProperty);
+                window.Title = (string)settings["Title"];
+                return window;
+            }
+        }
+
+        private readonly IWindowManager _windowManager = new DialogWindowManager();
 
         public void ShowModal<T>(T doc, Action<bool, T> closed, Action<IModalDialog> configure = null) where T : class, IDocument
         {

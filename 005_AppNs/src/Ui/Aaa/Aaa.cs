@@ -18,11 +18,7 @@ namespace AppNs.Ui.Aaa
 
 		protected override string BuildConnectionString()
 		{
-			return @"Host=10.0.1.12;
-                Port=5432;
-                Database=oikdb;
-                Username=postgres;
-                Password=<password>";
+			return Properties.Settings.Default.JoSettingConnString;
 		}
 	}
 
