@@ -13,3 +13,15 @@ CREATE TABLE IF NOT EXISTS oik_d2 (
     contenttype integer NOT NULL,
     bin1 bytea
 );
+
+-- The server's current values, one row per tag (the Web page reads them through OikDataApi): analog is false
+-- for a status, whose value reads as an integer.
+CREATE TABLE IF NOT EXISTS oik_tm (
+    ch integer NOT NULL,
+    rtu integer NOT NULL,
+    point integer NOT NULL,
+    analog boolean NOT NULL,
+    value real NOT NULL,
+    name text,
+    PRIMARY KEY (ch, rtu, point, analog)
+);

@@ -1,17 +1,16 @@
 /*
  * Stand-in for the maker's telemetry library Belbeno.Oik.Tm (not to be had) and for its telemetry server:
  * telemetry addresses, statuses and analogs, the data api that the Web module queries, and the SQL
- * connection to the server's database. The server is not rebuilt: OikDataApi answers from the values that
- * it holds in memory for each address.
+ * connection to the server's database. The server is not rebuilt: OikDataApi answers from the server's
+ * current values in its database, the table oik_tm (005_AppNs/schema.sql).
  */
 using System;
-using System.Collections.Concurrent;
-using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.Configuration;
 using System.Data;
 using System.Globalization;
 using System.Threading.Tasks;
+using Belbeno.Oik.Tm.Helpers;
 using Belbeno.Oik.Tm.Interfaces;
 using Npgsql;
 
@@ -136,58 +135,66 @@ namespace Belbeno.Oik.Tm.Interfaces
 namespace Belbeno.Oik.Tm
 {
     /// <summary>
-    /// The data api over the values held in memory: an address that it was not given answers 0 and has no name.
+    /// The data api over the server's current values, the table oik_tm of its database (OikDb): an address with
+    /// no row answers 0 and has no name. It queries synchronously and hands back finished tasks, so a caller
+    /// that blocks on the UI thread never waits for that thread.
     /// </summary>
     [Export(typeof(IOikDataApi))]
     public class OikDataApi : IOikDataApi
     {
-        private readonly ConcurrentDictionary<string, TmTag> _tags = new ConcurrentDictionary<string, TmTag>();
-
-        public OikDataApi()
-        {
-        }
-
-        public OikDataApi(IEnumerable<TmTag> tags)
-        {
-            foreach (var tag in tags)
-                _tags[Key(tag.Addr.Ch, tag.Addr.Rtu, tag.Addr.Point, tag is TmAnalog)] = tag;
-        }
-
         public Task<int> GetStatus(int ch, int rtu, int point)
         {
-            return Task.FromResult((Find(ch, rtu, point, false) as TmStatus)?.Status ?? 0);
+            var row = Find(ch, rtu, point, false);
+            return Task.FromResult(row == null ? 0 : Convert.ToInt32(row[0]));
         }
 
         public Task<float> GetAnalog(int ch, int rtu, int point)
         {
-            return Task.FromResult((Find(ch, rtu, point, true) as TmAnalog)?.Value ?? 0f);
+            var row = Find(ch, rtu, point, true);
+            return Task.FromResult(row == null ? 0f : Convert.ToSingle(row[0]));
         }
 
         public Task UpdateStatus(TmStatus status)
         {
-            return GetStatus(status.Addr.Ch, status.Addr.Rtu, status.Addr.Point).ContinueWith(t => status.Status = t.Result);
+            status.Status = GetStatus(status.Addr.Ch, status.Addr.Rtu, status.Addr.Point).Result;
+            return Task.FromResult(0);
         }
 
         public Task UpdateAnalog(TmAnalog analog)
         {
-            return GetAnalog(analog.Addr.Ch, analog.Addr.Rtu, analog.Addr.Point).ContinueWith(t => analog.Value = t.Result);
+            analog.Value = GetAnalog(analog.Addr.Ch, analog.Addr.Rtu, analog.Addr.Point).Result;
+            return Task.FromResult(0);
         }
 
         public Task UpdateTagPropertiesAndClassData(TmTag tag)
         {
-            tag.Name = Find(tag.Addr.Ch, tag.Addr.Rtu, tag.Addr.Point, tag is TmAnalog)?.Name;
+            tag.Name = Find(tag.Addr.Ch, tag.Addr.Rtu, tag.Addr.Point, tag is TmAnalog)?[1] as string;
             return Task.FromResult(0);
         }
 
-        private TmTag Find(int ch, int rtu, int point, bool analog)
+        /// <summary>The value and name of the status or analog tag at that address, or null.</summary>
+        private static object[] Find(int ch, int rtu, int point, bool analog)
         {
-            _tags.TryGetValue(Key(ch, rtu, point, analog), out var tag);
-            return tag;
-        }
-
-        private static string Key(int ch, int rtu, int point, bool analog)
-        {
-            return (analog ? "A" : "S") + ch + ":" + rtu + ":" + point;
+            using (var connection = new CommonOikSqlConnection())
+            {
+                connection.Open();
+                using (var command = connection.CreateCommand())
+                {
+                    command.CommandText = "SELECT value, name FROM oik_tm WHERE ch = @ch AND rtu = @rtu AND point = @point AND analog = @analog";
+                    command.Parameters.AddWithValue("ch", ch);
+                    command.Parameters.AddWithValue("rtu", rtu);
+                    command.Parameters.AddWithValue("point", point);
+                    command.Parameters.AddWithValue("analog", analog);
+                    using (var reader = command.ExecuteReader())
+                    {
+                        if (!reader.Read())
+                            return null;
+                        var row = new object[2];
+                        reader.GetValues(row);
+                        return row;
+                    }
+                }
+            }
         }
     }
 }

@@ -1,4 +1,4 @@
-using System;
+using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Threading.Tasks;
@@ -11,14 +11,14 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The Query 1 script and its gate against the database on this machine (.ci/run starts it; OIK_TEST_DB may
-    /// name another).
+    /// The Query 1 script and its gate against the test database, OikDb in the tests' App.config (.ci/run starts
+    /// it).
     /// </summary>
     public class QueryScriptTests
     {
-        static string ConnectionString
+        internal static string ConnectionString
         {
-            get { return Environment.GetEnvironmentVariable("OIK_TEST_DB") ?? "Host=localhost;Port=5432;Database=oikdb;Username=postgres;Password=postgres"; }
+            get { return ConfigurationManager.ConnectionStrings["OikDb"].ConnectionString; }
         }
 
         [Fact]

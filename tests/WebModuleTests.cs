@@ -1,18 +1,44 @@
+using System;
 using Belbeno.Oik.Modules.Web.ViewModels;
 using Belbeno.Oik.Tm;
 using Belbeno.Oik.Tm.Interfaces;
+using Npgsql;
 using Xunit;
 
 namespace Tests
 {
-    public class JavascriptHelperTests
+    /// <summary>The page's helper over the stand-in server, with a status and an analog at 20:1:5 in oik_tm.</summary>
+    public class JavascriptHelperTests : IDisposable
     {
+        public JavascriptHelperTests()
+        {
+            Execute("INSERT INTO oik_tm (ch, rtu, point, analog, value, name) VALUES (@ch, @rtu, @point, false, @value, @name)", 1f, "Breaker");
+            Execute("INSERT INTO oik_tm (ch, rtu, point, analog, value, name) VALUES (@ch, @rtu, @point, true, @value, @name)", 12.5f, "Current");
+        }
+
+        public void Dispose()
+        {
+            Execute("DELETE FROM oik_tm WHERE ch = @ch AND rtu = @rtu AND point = @point");
+        }
+
+        static void Execute(string sql, float value = 0f, string name = null)
+        {
+            using (var connection = new NpgsqlConnection(QueryScriptTests.ConnectionString))
+            using (var command = new NpgsqlCommand(sql, connection))
+            {
+                command.Parameters.AddWithValue("ch", 20);
+                command.Parameters.AddWithValue("rtu", 1);
+                command.Parameters.AddWithValue("point", 5);
+                command.Parameters.AddWithValue("value", value);
+                command.Parameters.AddWithValue("name", (object)name ?? DBNull.Value);
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+        }
+
         static JavascriptHelper Helper()
         {
-            TmAddr.TryParse("20:1:5", out var address);
-            var breaker = new TmStatus(address) { Status = 1, Name = "Breaker" };
-            var current = new TmAnalog(address) { Value = 12.5f, Name = "Current" };
-            return new JavascriptHelper(new OikDataApi(new TmTag[] { breaker, current }));
+            return new JavascriptHelper(new OikDataApi());
         }
 
         [Fact]
