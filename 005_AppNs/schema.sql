@@ -25,3 +25,10 @@ CREATE TABLE IF NOT EXISTS oik_tm (
     name text,
     PRIMARY KEY (ch, rtu, point, analog)
 );
+
+-- The server's event sets (MyInfrastructure.ProceedDbBasedConfiguration registers a journal for each); the
+-- one with sound is the default set.
+CREATE TABLE IF NOT EXISTS oik_event_sets (
+    id text NOT NULL,
+    sound boolean NOT NULL
+);

@@ -4,9 +4,10 @@
  * Infrastructure.Instance; an initialisation that runs the application's overrides; factory registries keyed
  * by VarKey whose factories make documents through MEF or their creator; a modal service that shows a
  * document in a window through Caliburn's WindowManager; the SQL connection to the server's database; and a
- * shell window (ShellView.xaml) that opens the start page and lists the documents that can be made, each
- * opening in a tab. Workspaces, side panels, popups, bars, event sets and isolated storage keep their state
- * and draw nothing.
+ * shell window (ShellView.xaml) that opens the start page, lists the documents and widgets that can be made,
+ * each opening in a tab, and has a button to the default event set's journal; the event sets read from the
+ * server's database (oik_event_sets); a plain open-document button. Workspaces, side panels, popups, bars
+ * and isolated storage keep their state and draw nothing.
  */
 using System;
 using System.Collections.Generic;
@@ -154,6 +155,39 @@ namespace AppBaseNs.WorkspaceOccupants.Buttons
         char Glyph { get; set; }
         System.Windows.Controls.Dock TextPlacement { get; set; }
     }
+
+    /// <summary>A button that opens the target factory's document in the shell, where that factory is registered.</summary>
+    [Export(typeof(IOpenDocumentButton))]
+    [PartCreationPolicy(CreationPolicy.NonShared)]
+    [ViewType(typeof(OpenDocumentButtonView))]
+    public class OpenDocumentButton : LightDocument, IOpenDocumentButton
+    {
+        public VarKey TargetDocFactoryId { get; set; }
+        public char Glyph { get; set; }
+        public System.Windows.Controls.Dock TextPlacement { get; set; }
+
+        public void Open()
+        {
+            var factory = InfrastractureNs.Infrastructure.Instance.RegularDocFactoryService.FindFactory(TargetDocFactoryId);
+            if (factory != null)
+                InfrastractureNs.Infrastructure.Instance.Shell.ShowDocument(factory);
+        }
+    }
+
+    /// <summary>One button: the glyph, and the name on the side that TextPlacement names.</summary>
+    public class OpenDocumentButtonView : System.Windows.Controls.Button
+    {
+        public OpenDocumentButtonView()
+        {
+            var text = new System.Windows.Controls.TextBlock();
+            text.SetBinding(System.Windows.Controls.TextBlock.TextProperty, "DisplayName");
+            text.SetBinding(System.Windows.Controls.DockPanel.DockProperty, "TextPlacement");
+            var glyph = new System.Windows.Controls.TextBlock { HorizontalAlignment = HorizontalAlignment.Center };
+            glyph.SetBinding(System.Windows.Controls.TextBlock.TextProperty, "Glyph");
+            Content = new System.Windows.Controls.DockPanel { Children = { text, glyph } };
+            Message.SetAttach(this, "Open");
+        }
+    }
 }
 
 namespace AppBaseNs.Resources
@@ -185,11 +219,33 @@ namespace AppBaseNs.TmServices
         public string Id { get; set; }
     }
 
-    /// <summary>The event sets of the telemetry server; with no server there are none.</summary>
+    /// <summary>The event sets of the telemetry server, from its database configuration (oik_event_sets).</summary>
     public class TmEventHub
     {
         public List<TmEventSet> Sets { get; } = new List<TmEventSet>();
         public TmEventSet SoundSet { get; set; }
+
+        public void Load(ICommonOikSqlConnection connection)
+        {
+            using (connection)
+            {
+                connection.Open();
+                using (var command = connection.CreateCommand())
+                {
+                    command.CommandText = "SELECT id, sound FROM oik_event_sets ORDER BY id";
+                    using (var reader = command.ExecuteReader())
+                    {
+                        while (reader.Read())
+                        {
+                            var set = new TmEventSet { Id = reader.GetString(0) };
+                            Sets.Add(set);
+                            if (reader.GetBoolean(1))
+                                SoundSet = set;
+                        }
+                    }
+                }
+            }
+        }
     }
 }
 
@@ -309,7 +365,7 @@ namespace AppBaseNs.ShellServices
         }
     }
 
-    /// <summary>The shell window: the documents that can be made on the left, the open ones in tabs.</summary>
+    /// <summary>The shell window: the documents and widgets that can be made on the left, the open ones in tabs.</summary>
     public class ShellViewModel : Conductor<IScreen>.Collection.OneActive
     {
         private readonly InfrastractureNs.Infrastructure _infrastructure;
@@ -322,7 +378,12 @@ namespace AppBaseNs.ShellServices
 
         public IEnumerable<IDocFactory> DocumentFactories
         {
-            get { return _infrastructure.RegularDocFactoryService.Factories.Where(f => f.Name != "" && f.CanCreate); }
+            get { return _infrastructure.RegularDocFactoryService.Factories.Concat(_infrastructure.WidgetFactoryService.Factories).Where(f => f.Name != "" && f.CanCreate); }
+        }
+
+        public void ShowLiveEvents()
+        {
+            _infrastructure.ShowDocumentForLiveTmEventSet();
         }
 
         public InfrastractureNs.SidePanelManager SidePanelManager
@@ -718,6 +779,7 @@ namespace AppBaseNs.InfrastractureNs
             PopulateRegularDocFactories(RegularDocFactoryService);
             PopulateWidgetFactories(WidgetFactoryService);
             OnInitialize2();
+            TmEventHubProtected.Load(CreateOikSqlConnection());
             ProceedDbBasedConfiguration();
         }
 

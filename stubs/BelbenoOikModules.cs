@@ -1,9 +1,16 @@
 /*
  * Stand-in for the product's other modules, Belbeno.Oik.Modules.* but Web (not to be had): the document
  * and widget interfaces that the application registers, as plain interfaces. Nothing implements them, so
- * the shell cannot make these documents.
+ * the shell cannot make these documents, but for the Events module's live journal, a plain document that
+ * names its event set and lists no events: there is no event source here.
  */
+using System.ComponentModel.Composition;
+using System.Windows.Controls;
+using System.Windows.Data;
 using AppBaseNs.Interfaces;
+using AppBaseNs.ShellServices;
+using AppBaseNs.UiServices;
+using Belbeno.Oik.Modules.Events.Interfaces;
 
 namespace Belbeno.Oik.Modules.Scheme.Interfaces
 {
@@ -36,6 +43,29 @@ namespace Belbeno.Oik.Modules.Events.Interfaces
     public interface IEventsLatest8X1Widget : IWidget { }
     public interface IEventsLatest8X2Widget : IWidget { }
     public interface IEventsBarsWidget : IWidget { }
+}
+
+namespace Belbeno.Oik.Modules.Events
+{
+    /// <summary>The live journal of the event set that its DocId names.</summary>
+    [Export(typeof(ILiveEventsDocument))]
+    [PartCreationPolicy(CreationPolicy.NonShared)]
+    [ViewType(typeof(LiveEventsView))]
+    public class LiveEventsDocument : Document, ILiveEventsDocument
+    {
+        public LiveEventsDocument()
+        {
+            DisplayName = "Журнал событий";
+        }
+    }
+
+    public class LiveEventsView : TextBlock
+    {
+        public LiveEventsView()
+        {
+            SetBinding(TextProperty, new Binding("DocId") { StringFormat = "Журнал событий набора {0}" });
+        }
+    }
 }
 
 namespace Belbeno.Oik.Modules.GeneralWidgets.Interfaces
