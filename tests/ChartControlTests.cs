@@ -116,5 +116,20 @@ namespace Tests
             Assert.Equal(1, point.Lookups);
             Assert.Equal(2, point.Sinks.Count);
         }
+
+        [Fact]
+        public void DisposeUnadvisesEverySinkStillSubscribed()
+        {
+            var point = new FakeConnectionPoint();
+            var provider = new IMainXEvents_EventProvider(point);
+            provider.add_OnClick(() => { });
+            provider.add_OnUpdate((a, b, c, d, e) => { });
+
+            // The double is no COM object, so releasing it throws once every sink is unadvised.
+            Assert.Throws<ArgumentException>(() => provider.Dispose());
+
+            Assert.Equal(new[] { 100, 101 }, point.Unadvised);
+            Assert.Empty(point.Sinks);
+        }
     }
 }

@@ -829,9 +829,30 @@ namespace GraphDisplayX
         /// <summary>IDisposable implementation</summary>
         public void Dispose()
         {
-            // Only suppresses finalization. Advised helpers stay connected and the connection
-            // point is not released here, so subscribers must call the remove_ accessors to
-            // disconnect.
+            bool lockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                // Unadvises every helper still connected and releases the connection point, as
+                // the removal of the last helper does.
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IMainXEvents_SinkHelper pSinkHelper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
