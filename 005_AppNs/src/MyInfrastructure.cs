@@ -540,6 +540,7 @@ namespace AppNs
                 RegularDocFactoryService.RemoveFactory(varKey);
                 WorkspaceSingletonManager.RemoveItem(varKey.AsString());
             }
+            _tmEventSetDocFactoryKeys.Clear();
             foreach (var setId in TmEventHubProtected.Sets.Select(eventSet => eventSet.Id))
             {
                 var factoryId = FactoryIds.BuildDocFactoryIdForEventSet(setId);

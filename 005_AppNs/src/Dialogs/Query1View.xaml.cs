@@ -50,6 +50,9 @@ namespace AppNs.Dialogs {
                     // its DefaultView.
                     this.DataGrid.AutoGenerateColumns = true;
                     this.DataGrid.ItemsSource = dt.DefaultView;
+                } catch (Exception ex) {
+                    // An unreachable database leaves the grid as it was.
+                    Console.WriteLine(ex);
                 } finally {
                     if (cmd != null) cmd.Dispose();
                 }
@@ -71,16 +74,16 @@ namespace AppNs.Dialogs {
             MyInfrastructure infr = MyInfrastructure.Instance;
             //---  CSharp script
             string path = @"Scripts\script001.csx";
-            // The relative path resolves against the process's current directory.
-            string scriptText = File.ReadAllText(path);
-            // The references let the script use this assembly's types, DataTable and Npgsql; the
-            // imports spare the script its own using directives.
-            var scriptOptions = ScriptOptions.Default
-                .WithReferences(this.GetType().Assembly, typeof(System.Data.DataTable).Assembly, typeof(Npgsql.NpgsqlConnection).Assembly)
-                .AddImports("AppNs", "AppNs.Scripts", "System.Data", "Npgsql");
-            // ScriptGate's public members become the script's global variables.
-            var script = CSharpScript.Create(scriptText, scriptOptions, globalsType: typeof(ScriptGate));
             try {
+                // The relative path resolves against the process's current directory.
+                string scriptText = File.ReadAllText(path);
+                // The references let the script use this assembly's types, DataTable and Npgsql; the
+                // imports spare the script its own using directives.
+                var scriptOptions = ScriptOptions.Default
+                    .WithReferences(this.GetType().Assembly, typeof(System.Data.DataTable).Assembly, typeof(Npgsql.NpgsqlConnection).Assembly)
+                    .AddImports("AppNs", "AppNs.Scripts", "System.Data", "Npgsql");
+                // ScriptGate's public members become the script's global variables.
+                var script = CSharpScript.Create(scriptText, scriptOptions, globalsType: typeof(ScriptGate));
                 using (var gate = new ScriptGate()) {
                     gate.X = 1;
                     gate.Y = 2;
@@ -104,6 +107,10 @@ namespace AppNs.Dialogs {
             } catch (CompilationErrorException ex) {
                 // Compilation diagnostics are printed one per line.
                 Console.WriteLine(string.Join(Environment.NewLine, ex.Diagnostics));
+            } catch (Exception ex) {
+                // A missing script file, an unreachable database or a script that throws ends
+                // this run only.
+                Console.WriteLine(ex);
             }
         }
 
@@ -113,12 +120,12 @@ namespace AppNs.Dialogs {
             MyInfrastructure infr = MyInfrastructure.Instance;
             //---  CSharp script
             string path = @"Scripts\script001.csx";
-            string scriptText = File.ReadAllText(path);
-            var scriptOptions = ScriptOptions.Default
-                .WithReferences(this.GetType().Assembly, typeof(System.Data.DataTable).Assembly, typeof(Npgsql.NpgsqlConnection).Assembly)
-                .AddImports("AppNs", "AppNs.Scripts", "System.Data", "Npgsql");
-            var script = CSharpScript.Create(scriptText, scriptOptions, globalsType: typeof(ScriptGate));
             try {
+                string scriptText = File.ReadAllText(path);
+                var scriptOptions = ScriptOptions.Default
+                    .WithReferences(this.GetType().Assembly, typeof(System.Data.DataTable).Assembly, typeof(Npgsql.NpgsqlConnection).Assembly)
+                    .AddImports("AppNs", "AppNs.Scripts", "System.Data", "Npgsql");
+                var script = CSharpScript.Create(scriptText, scriptOptions, globalsType: typeof(ScriptGate));
                 using (var gate = new ScriptGate()) {
                     gate.X = 1;
                     gate.Y = 2;
@@ -145,6 +152,8 @@ namespace AppNs.Dialogs {
                 }
             } catch (CompilationErrorException ex) {
                 Console.WriteLine(string.Join(Environment.NewLine, ex.Diagnostics));
+            } catch (Exception ex) {
+                Console.WriteLine(ex);
             }
         }
 

@@ -138,15 +138,17 @@ namespace AppNs.Ui.Aaa
 			if (s1 == null)
 				return;
 
-			var s = Infrastructure.BuildWorkspaceCollectionFileName(s1);
-			var setvals = File.ReadAllLines(Path.Combine(infra.CommonDataPath, s));
+			var s = Path.Combine(infra.CommonDataPath, Infrastructure.BuildWorkspaceCollectionFileName(s1));
+			if (!File.Exists(s))
+				return;
+			var setvals = File.ReadAllLines(s);
 			if (setvals.Length == 0)
 				return;
 			foreach (var kv in setvals)
 			{
-				if (kv.Length >= 32 && kv[0] != '-') // GUID?
+				Guid uuid;
+				if (kv.Length >= 36 && kv[0] != '-' && Guid.TryParse(kv.Substring(0, 36), out uuid)) // GUID?
 				{
-					var uuid = Guid.Parse(kv.Substring(0, 36));
 					try
 					{
 						await infra.BuildAndActivateWorkspaceAsyncOld(null, uuid, true);
@@ -345,18 +347,26 @@ namespace AppNs.Ui.Aaa
 			else
 				return;
 
-			using (var oikSqlConnection = infra.CreateOikSqlConnection())
+			try
 			{
-				oikSqlConnection.Open();
-				var conn = oikSqlConnection.DbConnection;
-
-				using (var command = new NpgsqlCommand("INSERT INTO oik_d2(id, contenttype, bin1) VALUES(@id, @contenttype, @bin1)", conn))
+				using (var oikSqlConnection = infra.CreateOikSqlConnection())
 				{
-					command.Parameters.AddWithValue("id", NpgsqlDbType.Integer, num);
-					command.Parameters.AddWithValue("contenttype", NpgsqlDbType.Integer, (short)1);
-					command.Parameters.AddWithValue("bin1", NpgsqlDbType.Bytea, bytes.Length, bytes);
-					command.ExecuteNonQuery();
+					oikSqlConnection.Open();
+					var conn = oikSqlConnection.DbConnection;
+
+					using (var command = new NpgsqlCommand("INSERT INTO oik_d2(id, contenttype, bin1) VALUES(@id, @contenttype, @bin1)", conn))
+					{
+						command.Parameters.AddWithValue("id", NpgsqlDbType.Integer, num);
+						command.Parameters.AddWithValue("contenttype", NpgsqlDbType.Integer, (short)1);
+						command.Parameters.AddWithValue("bin1", NpgsqlDbType.Bytea, bytes.Length, bytes);
+						command.ExecuteNonQuery();
+					}
 				}
+			}
+			catch (Exception er)
+			{
+				// An unreachable database leaves the file unsaved.
+				Console.WriteLine(er);
 			}
 
 		}
@@ -379,62 +389,78 @@ namespace AppNs.Ui.Aaa
 				num = 2;
 			}
 
-			using (var oikSqlConnection = infra.CreateOikSqlConnection())
+			try
 			{
-				oikSqlConnection.Open();
-				var conn = oikSqlConnection.DbConnection;
-
-				using (var command = new NpgsqlCommand("SELECT bin1 FROM oik_d2 WHERE id=@id AND contenttype=@contenttype", conn))
+				using (var oikSqlConnection = infra.CreateOikSqlConnection())
 				{
-					command.Parameters.AddWithValue("id", NpgsqlDbType.Integer, num);
-					command.Parameters.AddWithValue("contenttype", NpgsqlDbType.Integer, 1);
-					GlobalUtil.ConsoleDebug("1");
-					using (var reader = command.ExecuteReader())
+					oikSqlConnection.Open();
+					var conn = oikSqlConnection.DbConnection;
+
+					using (var command = new NpgsqlCommand("SELECT bin1 FROM oik_d2 WHERE id=@id AND contenttype=@contenttype", conn))
 					{
-						GlobalUtil.ConsoleDebug("2");
-						if (reader.Read())
+						command.Parameters.AddWithValue("id", NpgsqlDbType.Integer, num);
+						command.Parameters.AddWithValue("contenttype", NpgsqlDbType.Integer, 1);
+						GlobalUtil.ConsoleDebug("1");
+						using (var reader = command.ExecuteReader())
 						{
-							GlobalUtil.ConsoleDebug("GetAllBytes BEG ");
-							byte[] allBytes = reader.GetAllBytes(0);
-							GlobalUtil.ConsoleDebug("GetAllBytes END ");
-							var buffer0 = new Byte[2048];
-							reader.GetBytes(0, 0, buffer0, 0, buffer0.Length);
+							GlobalUtil.ConsoleDebug("2");
+							if (reader.Read())
+							{
+								GlobalUtil.ConsoleDebug("GetAllBytes BEG ");
+								byte[] allBytes = reader.GetAllBytes(0);
+								GlobalUtil.ConsoleDebug("GetAllBytes END ");
+								var buffer0 = new Byte[2048];
+								reader.GetBytes(0, 0, buffer0, 0, buffer0.Length);
 
-							// GetBytes
-							var stream1 = reader.GetStream(0);
-							var mstream = new MemoryStream();
-							stream1.CopyTo(mstream);
+								// GetBytes
+								var stream1 = reader.GetStream(0);
+								var mstream = new MemoryStream();
+								stream1.CopyTo(mstream);
 
-							var allBytes2 = mstream.ToArray();
-							_memoryStream?.Dispose();
-							_memoryStream = new MyMemoryStream(allBytes);
-							int num2 = _num2++;
-							var player2 = new SoundPlayer(_memoryStream);
-							GlobalUtil.ConsoleDebug("Play BEG " + num2);
-							player2.Play();
-							GlobalUtil.ConsoleDebug("Play END " + num2);
+								var allBytes2 = mstream.ToArray();
+								_memoryStream?.Dispose();
+								_memoryStream = new MyMemoryStream(allBytes);
+								int num2 = _num2++;
+								var player2 = new SoundPlayer(_memoryStream);
+								GlobalUtil.ConsoleDebug("Play BEG " + num2);
+								player2.Play();
+								GlobalUtil.ConsoleDebug("Play END " + num2);
+							}
 						}
 					}
 				}
+			}
+			catch (Exception er)
+			{
+				Console.WriteLine(er);
 			}
 		}
 
 		async private void Button_Click_5(object sender, RoutedEventArgs e)
 		{
-			int num = int.Parse(TextBox1Element.Text);
+			int num;
+			if (!int.TryParse(TextBox1Element.Text, out num))
+				return;
 
-			using (var directConnection = new DirectSqlConnection())
+			try
 			{
-				GlobalUtil.ConsoleDebug("1");
-				ReadSoundFile(directConnection, num);
-				GlobalUtil.ConsoleDebug("2");
+				using (var directConnection = new DirectSqlConnection())
+				{
+					GlobalUtil.ConsoleDebug("1");
+					ReadSoundFile(directConnection, num);
+					GlobalUtil.ConsoleDebug("2");
+				}
+
+				using (var oikSqlConnection = MyInfrastructure.Instance.CreateOikSqlConnection())
+				{
+					GlobalUtil.ConsoleDebug("3");
+					ReadSoundFile(oikSqlConnection, num);
+					GlobalUtil.ConsoleDebug("4");
+				}
 			}
-
-			using (var oikSqlConnection = MyInfrastructure.Instance.CreateOikSqlConnection())
+			catch (Exception er)
 			{
-				GlobalUtil.ConsoleDebug("3");
-				ReadSoundFile(oikSqlConnection, num);
-				GlobalUtil.ConsoleDebug("4");
+				Console.WriteLine(er);
 			}
 		}
 
