@@ -2,7 +2,7 @@
  * Stand-in for the maker's telemetry library Belbeno.Oik.Tm (not to be had) and for its telemetry server:
  * telemetry addresses, statuses and analogs, the data api that the Web module queries, and the SQL
  * connection to the server's database. The server is not rebuilt: OikDataApi answers from the server's
- * current values in its database, the table oik_tm (005_AppNs/schema.sql).
+ * current values in its database, the table oik_tm (AppNs/schema.sql).
  */
 using System;
 using System.ComponentModel.Composition;
