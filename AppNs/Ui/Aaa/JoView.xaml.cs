@@ -134,20 +134,20 @@ namespace AppNs.Ui.Aaa
 		{
 			var infra = MyInfrastructure.Instance;
 
-			var s1 = await infra.WindowModalService.InputStringAsync("Восполнить коллекцию экранов", "ИД коллекции", "1");
-			if (s1 == null)
+			var collectionId = await infra.WindowModalService.InputStringAsync("Восполнить коллекцию экранов", "ИД коллекции", "1");
+			if (collectionId == null)
 				return;
 
-			var s = Path.Combine(infra.CommonDataPath, Infrastructure.BuildWorkspaceCollectionFileName(s1));
-			if (!File.Exists(s))
+			var fileName = Path.Combine(infra.CommonDataPath, Infrastructure.BuildWorkspaceCollectionFileName(collectionId));
+			if (!File.Exists(fileName))
 				return;
-			var setvals = File.ReadAllLines(s);
-			if (setvals.Length == 0)
+			var lines = File.ReadAllLines(fileName);
+			if (lines.Length == 0)
 				return;
-			foreach (var kv in setvals)
+			foreach (var line in lines)
 			{
 				Guid uuid;
-				if (kv.Length >= 36 && kv[0] != '-' && Guid.TryParse(kv.Substring(0, 36), out uuid)) // GUID?
+				if (line.Length >= 36 && line[0] != '-' && Guid.TryParse(line.Substring(0, 36), out uuid)) // GUID?
 				{
 					try
 					{
@@ -211,7 +211,7 @@ namespace AppNs.Ui.Aaa
 			return ((char)decValue).ToString();
 		}
 
-		private void Xxxx()
+		private void StartTextBox1Drag()
 		{
 			TextBox1Element.DragEnter += TextBox1OnDragEnter;
 			DragDrop.DoDragDrop(TextBox1Element, "123", DragDropEffects.Copy);
@@ -253,15 +253,15 @@ namespace AppNs.Ui.Aaa
 		{
 		}
 
-		private void Xxxxxxxxxx()
+		private void TryApis()
 		{
-			var xxx = MaterialAssist.FocusBrushProperty;
-			Style template0 = null;
-			var setter0 = template0.Setters.FirstOrDefault() as Setter;
-			var xxx2 = setter0.Value;
+			var focusBrushProperty = MaterialAssist.FocusBrushProperty;
+			Style style0 = null;
+			var setter0 = style0.Setters.FirstOrDefault() as Setter;
+			var setterValue = setter0.Value;
 			Control control0 = null;
-			var xxx3 = control0.Foreground;
-			var xxx4 = MapLayer.HotSpotProperty;
+			var foreground = control0.Foreground;
+			var hotSpotProperty = MapLayer.HotSpotProperty;
 
 			// https://docs.telerik.com/devtools/wpf/controls/radmap/how-to/add-map-layers/how-to-add-kml-map-layer
 			KmlReader.Read(string.Empty);
@@ -272,7 +272,7 @@ namespace AppNs.Ui.Aaa
 
 			TaskScheduler.FromCurrentSynchronizationContext();
 
-			var xxxx = PersistenceManager.StorageIdProperty;
+			var storageIdProperty = PersistenceManager.StorageIdProperty;
 
 			var mgr = PersistenceManager.GetStorage();
 			mgr.AddItemToStorage("joView", this);
@@ -500,19 +500,19 @@ namespace AppNs.Ui.Aaa
 		{
 			var funcName = "    DoJob2";
 			ConsoleWrite(funcName + " === 0 ===");
-			Task task1 = Task.Run(DoXxx);
+			Task task1 = Task.Run(DoSleep);
 			ConsoleTask(funcName, task1);
 			await task1;
 			ConsoleWrite(funcName + " === 1 ===");
-			Task task2 = Task.Run(DoXxx);
+			Task task2 = Task.Run(DoSleep);
 			ConsoleTask(funcName, task2);
 			await task2;
 			ConsoleWrite(funcName + " === 2 ===");
 		}
 
-		private void DoXxx()
+		private void DoSleep()
 		{
-			ConsoleWrite("       DoXxx");
+			ConsoleWrite("       DoSleep");
 			Thread.Sleep(100);
 		}
 

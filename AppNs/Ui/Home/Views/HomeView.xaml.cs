@@ -16,7 +16,7 @@ namespace AppNs.Ui.Home.Views
             InitializeComponent();
         }
 
-        private void Xxx() {
+        private void MeasureEmpty() {
             this.Measure(new System.Windows.Size());
         }
     }
