@@ -97,7 +97,7 @@ namespace AppNs
             var singletonManager = WorkspaceSingletonManager;
 
             // "Стартовая страница" будет создаваться вне общего списка
-            fs.RegisterFactory<IStartPage>(new VarKey(1U), "")
+            fs.RegisterFactory<IStartPage>(VarKeys.StartPage, "")
                 .ShowInLists(false);
 
             // "Свойства панелей" есть в тулбаре, обеспечиваем его привязку
