@@ -247,22 +247,13 @@ namespace AppNs
             fs.RegisterFactory<ITmTreeBrowser>(VarKeys.TmTreeBrowser, "База данных телеметрии")
                 .SetIconUri(ImageUri.TmTree);
 
-            {
-                var factory = fs.RegisterFactory<IApsDocument>(VarKeys.Aps, "Активные АПС")
-                    .SetIconUri(ImageUri.Aps)
-                    .AsFactory();
-            }
+            fs.RegisterFactory<IApsDocument>(VarKeys.Aps, "Активные АПС")
+                .SetIconUri(ImageUri.Aps);
 
-            {
-                var factory = fs.RegisterFactory<IAlarmsDocument>(VarKeys.Alarms, "ТИ, вышедшие за уставки")
-                    .SetIconUri(ImageUri.Alarms)
-                    .AsFactory();
-            }
+            fs.RegisterFactory<IAlarmsDocument>(VarKeys.Alarms, "ТИ, вышедшие за уставки")
+                .SetIconUri(ImageUri.Alarms);
 
-            {
-                var factory = fs.RegisterFactory<IAbnormalDocument>(VarKeys.Abnormal, "ТС с отклонением от нормального режима")
-                    .AsFactory();
-            }
+            fs.RegisterFactory<IAbnormalDocument>(VarKeys.Abnormal, "ТС с отклонением от нормального режима");
 
             fs.RegisterFactory<IGraphX>(VarKeys.GraphX, "Графики ActiveX")
                 .SetIconUri(ImageUri.Chart);
@@ -282,11 +273,8 @@ namespace AppNs
             // overlays
             fs.RegisterFactory<A1ViewModel>(new VarKey("A1"), "Document with overlays");
             fs.RegisterFactory<IInputStringDocument>(new VarKey("InputString"), "Input String");
-            {
-                var factory = fs.RegisterFactory<JoDoc>(new VarKey("JoDoc"), "John Trash")
-                    .ShowInLists(false)
-                    .AsFactory();
-            }
+            fs.RegisterFactory<JoDoc>(new VarKey("JoDoc"), "John Trash")
+                .ShowInLists(false);
             {
                 var factory = fs.RegisterFactory<IWidgetList4CanvasDocument>(new VarKey("WidgetList4Canvas"), "Добавление наложений")
                     .ShowInLists(false)
