@@ -524,11 +524,9 @@ namespace AppNs.Ui.Aaa
 		static void ConsoleWrite(string message)
 		{
 			string text = string.Format("Thread {0} {1} IsBackground={2}", Thread.CurrentThread.ManagedThreadId, Thread.CurrentThread.Name, Thread.CurrentThread.IsBackground);
-			var synchronizationContext = SynchronizationContext.Current;
 			var currentId = Task.CurrentId;
 			var current = TaskScheduler.Current;
-			TaskScheduler @default = TaskScheduler.Default;
-			var curId = (current?.Id);
+			var curId = current?.Id;
 
 			Console.WriteLine(string.Format("{0} curSch={1} curTask={2} {3}",
 				message, curId, currentId, text));
