@@ -67,8 +67,9 @@ namespace AxGraphDisplayX {
         private AxGraphX parent;
 
         /// <summary>
-        /// Initializes a new instance of the <see cref='AxGraphXEventMulticaster' /> class.        /// </summary>
-        /// <param name='parent'>The <paramref cref='AxGraphDisplayX.AxGraphXEventMulticaster' /> that contains this multicaster.</param>
+        /// Initializes a new instance of the <see cref='AxGraphXEventMulticaster' /> class.
+        /// </summary>
+        /// <param name='parent'>The <see cref='AxGraphDisplayX.AxGraphX' /> that contains this multicaster.</param>
         public AxGraphXEventMulticaster(
                     AxGraphX parent) {
             this.parent = parent;
